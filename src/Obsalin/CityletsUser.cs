@@ -2,8 +2,8 @@ namespace Obsalin
 {
     public class CityletsUser
     {
-        private CityletsUser _data;
-        public CityletsUser data
+        private CityletsUserData _data;
+        public CityletsUserData data
         {
             get => _data;
             set => _data = value;
