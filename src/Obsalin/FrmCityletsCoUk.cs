@@ -1,11 +1,101 @@
 using Microsoft.Web.WebView2.Core;
+using Newtonsoft.Json;
 using Sunny.UI;
 using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 
 namespace Obsalin
 {
     public partial class FrmCityletsCoUk : FrmWithCallBack
     {
+        private readonly string SessionFile;
+        private AppSession Session;
+
+        public FrmCityletsCoUk(Account account, dynamic frmMenu)
+        {
+            InitializeComponent();
+            SessionFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, account.Code + "_" + account.Id + ".json");
+            Session = File.Exists(SessionFile)
+                ? JsonConvert.DeserializeObject<AppSession>(File.ReadAllText(SessionFile))
+                : new AppSession(account.Code, account.Name, new AppSettings());
+            Result.Datas = Session.Results;
+        }
+
+        public void Start()
+        {
+            LoadFilter();
+            AfterLoadSession();
+        }
+
+        public void ResetCount()
+        {
+            Session.JmlInsert = 0;
+            Session.JmlUpdate = 0;
+            Session.JmlIgnored = 0;
+        }
+
+        private void SaveSession(bool isFinal)
+        {
+            Session.SetData(Result.Datas, Session.Logs);
+            File.WriteAllText(SessionFile, JsonConvert.SerializeObject(Session, Formatting.Indented));
+        }
+
+        private void BtnProses_Click(object sender, EventArgs e)
+        {
+            if (Session.IsProcessing)
+            {
+                Session.IsProcessing = false;
+                return;
+            }
+            Session.LastProcess = Module1.SERT("wtf", 1974694753);
+            AfterLoadSession();
+        }
+
+        private void GetDetail()
+        {
+            Progres.Value = 0;
+            Progres.Maximum = Session.Targets.Count;
+            var random = new Random();
+            bool isFirst = true;
+            foreach (LeadTarget target in Session.Targets)
+            {
+                if (Session.ListIds.Contains(target.Id) != true)
+                {
+                    int seconds = isFirst ? 0 : random.Next(Session.Cfg.IntervalDetailMin, Session.Cfg.IntervalDetailMax + 1);
+                    if (seconds > 0)
+                    {
+                        Waiting.Visible = true;
+                        TimerWaiting.Interval = seconds * 1000;
+                        TimerWaiting.Start();
+                        while (IsDisposed != true && TimerWaiting.Enabled)
+                            Application.DoEvents();
+                    }
+                    if (IsDisposed)
+                        return;
+                    if (Session.IsProcessing != true)
+                        break;
+                    isFirst = false;
+
+                    CityletsUserData data = JsonConvert.DeserializeObject<CityletsUser>(Browser.LoadText(target.Url)).data;
+                    if (Session.Cfg.IsSaveOnlyHasPhone && data.has_phone != true)
+                        Session.JmlIgnored += 1;
+                    else
+                    {
+                        CityletsShowroomAddress address = data.showroom_address ?? new CityletsShowroomAddress();
+                        string[] parts = { address.addressLine1, address.addressLine2, address.locality, address.city, address.state, address.Pincode };
+                        Result.AddData(new Lead { Name = data.name, Phone = data.phone, Address = string.Join(", ", parts.Where(part => string.IsNullOrEmpty(part) != true)) });
+                        Session.JmlInsert += 1;
+                    }
+                    Session.ListIds.Add(target.Id);
+                }
+                IncProgres();
+            }
+            if (Progres.Value == Progres.Maximum)
+                Session.LastProcess = "";
+            FinishProcess();
+        }
         private void AfterLoadSession()
         {
             BtnContinue.Visible = false;
