@@ -96,6 +96,7 @@ namespace Obsalin
                 Session.LastProcess = "";
             FinishProcess();
         }
+
         private void AfterLoadSession()
         {
             BtnContinue.Visible = false;
