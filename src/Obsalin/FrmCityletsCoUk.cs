@@ -61,7 +61,7 @@ namespace Obsalin
             bool isFirst = true;
             foreach (LeadTarget target in Session.Targets)
             {
-                if (Session.ListIds.Contains(target.Id) != true)
+                if (!Session.ListIds.Contains(target.Id))
                 {
                     int seconds = isFirst ? 0 : random.Next(Session.Cfg.IntervalDetailMin, Session.Cfg.IntervalDetailMax + 1);
                     if (seconds > 0)
@@ -69,23 +69,23 @@ namespace Obsalin
                         Waiting.Visible = true;
                         TimerWaiting.Interval = seconds * 1000;
                         TimerWaiting.Start();
-                        while (IsDisposed != true && TimerWaiting.Enabled)
+                        while (!IsDisposed && TimerWaiting.Enabled)
                             Application.DoEvents();
                     }
                     if (IsDisposed)
                         return;
-                    if (Session.IsProcessing != true)
+                    if (!Session.IsProcessing)
                         break;
                     isFirst = false;
 
                     CityletsUserData data = JsonConvert.DeserializeObject<CityletsUser>(Browser.LoadText(target.Url)).data;
-                    if (Session.Cfg.IsSaveOnlyHasPhone && data.has_phone != true)
+                    if (Session.Cfg.IsSaveOnlyHasPhone && !data.has_phone)
                         Session.JmlIgnored += 1;
                     else
                     {
                         CityletsShowroomAddress address = data.showroom_address ?? new CityletsShowroomAddress();
                         string[] parts = { address.addressLine1, address.addressLine2, address.locality, address.city, address.state, address.Pincode };
-                        Result.AddData(new Lead { Name = data.name, Phone = data.phone, Address = string.Join(", ", parts.Where(part => string.IsNullOrEmpty(part) != true)) });
+                        Result.AddData(new Lead { Name = data.name, Phone = data.phone, Address = string.Join(", ", parts.Where(part => !string.IsNullOrEmpty(part))) });
                         Session.JmlInsert += 1;
                     }
                     Session.ListIds.Add(target.Id);
@@ -132,7 +132,7 @@ namespace Obsalin
 
         private void LoadFilter()
         {
-            if (string.IsNullOrEmpty(Session.Cfg.FilterUrls) != true)
+            if (!string.IsNullOrEmpty(Session.Cfg.FilterUrls))
             {
                 string[] FilterUrls = Session.Cfg.FilterUrls.Split(Module1.SERT("鿳", 1867751311), StringSplitOptions.None);
                 Browser.InitFilterUrl(FilterUrls, CoreWebView2WebResourceContext.All);
