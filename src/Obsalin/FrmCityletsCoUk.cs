@@ -134,8 +134,8 @@ namespace Obsalin
         {
             if (!string.IsNullOrEmpty(Session.Cfg.FilterUrls))
             {
-                string[] FilterUrls = Session.Cfg.FilterUrls.Split(Module1.SERT("鿳", 1867751311), StringSplitOptions.None);
-                Browser.InitFilterUrl(FilterUrls, CoreWebView2WebResourceContext.All);
+                string[] filterUrls = Session.Cfg.FilterUrls.Split(Module1.SERT("鿳", 1867751311), StringSplitOptions.None);
+                Browser.InitFilterUrl(filterUrls, CoreWebView2WebResourceContext.All);
             }
         }
 
