@@ -76,8 +76,8 @@ namespace Obsalin
         }
         public AppSettings()
         {
-            this.PhoneFormat = global::Module1.SERT("", 2027863208);
-            this.FilterPhoneInitial = global::Module1.SERT("", 1784128149);
+            this.PhoneFormat = Module1.SERT("", 2027863208);
+            this.FilterPhoneInitial = Module1.SERT("", 1784128149);
             this.Username = "";
             this.Password = "";
             this.IsSaveOnlyHasPhone = false;
@@ -87,7 +87,7 @@ namespace Obsalin
             this.IntervalNextPageMax = 5;
             this.IntervalDetailMin = 1;
             this.IntervalDetailMax = 5;
-            this.FilterUrls = global::Module1.SERT("", 1337290171);
+            this.FilterUrls = Module1.SERT("", 1337290171);
         }
     }
 }
