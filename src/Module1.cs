@@ -1,5 +1,3 @@
-using System.Linq;
-
 internal static class Module1
 {
     public static string SERT(string text, int key)
@@ -8,11 +6,10 @@ internal static class Module1
         if (System.Reflection.Assembly.GetExecutingAssembly().FullName != System.Reflection.Assembly.GetCallingAssembly().FullName)
             return null;
         var result = new System.Text.StringBuilder();
-        var source = text;
         int index = 0;
         // The char cast keeps only the key's low 16 bits, and XOR with the same key restores the
         // text.
-        while (index < source.Length) { var current = source[index]; result.Append((char)(current ^ key)); index++; }
+        while (index < text.Length) { result.Append((char)(text[index] ^ key)); index++; }
         return result.ToString();
     }
 }
